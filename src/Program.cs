@@ -19,7 +19,7 @@ class Program
 
 
 
-        int amplitude = 100;
+        int repetitions = 100;
         double[] wynik = new double[tablica.Length];
 
         int start, stop;
@@ -27,7 +27,7 @@ class Program
 
         start = System.Environment.TickCount;
 
-        for (int amp = 0; amp < amplitude; amp++)
+        for (int repetition = 0; repetition < repetitions; repetition++)
         {
             for (int i = 0; i < tablica.Length; i++)
             {
@@ -49,7 +49,7 @@ class Program
         start = System.Environment.TickCount;
 
 
-        for (int amp = 0; amp < amplitude; amp++)
+        for (int repetition = 0; repetition < repetitions; repetition++)
 
             Parallel.For(0, 100, (i, pls)
                  => {
